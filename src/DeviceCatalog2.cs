@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 
 using BFDX.IO.USB;
@@ -289,8 +290,13 @@ public static class DeviceCatalog2
             new DeviceFunctionBase[] { FunctionCatalog.ProtocolA, FunctionCatalog.ProtocolFAlt, FunctionCatalog.ProtocolCAlt, FunctionCatalog.ProtocolE, FunctionCatalog.ProtocolJ },
             ResourceLoader.GetString(-1516000855), baseProtocolDevice, SupportFlags.All, true, false, true, true, false);
 
-        // Only the entries listed here take part in code lookup and in the sorted lists.
-        devices = new DeviceEntry[] { controllerPlusDevice };
+        // Every entry built above takes part in code lookup and in the sorted lists.
+        devices = new DeviceEntry[] { genericDevice, extendedDevice, legacyDevice, modernDevice, baseDevice, advancedDevice, proDevice,
+            miniDevice, classicDevice, plusDevice, standardDevice, seriesADevice, seriesBDevice, seriesCDevice, liteDevice, ecoDevice,
+            omniDevice, microDevice, nanoDevice, microDeviceAlt, probeDevice, probeProDevice, probeMaxDevice, baseProtocolDevice,
+            controllerDevice, controllerPlusDevice, sensorDevice, sensorPlusDevice, storageDevice, maxDevice, secureDevice,
+            referenceDevice, secureProDevice, remoteDevice, wirelessDevice, wirelessProDevice, legacyBridgeDevice, bridgeDevice,
+            bridgePlusDevice, bridgeMaxDevice, gatewayDevice, gatewayProDevice };
     }
 
     /// <summary>
@@ -1021,7 +1027,7 @@ public static class DeviceCatalog2
 
         // ProtocolC and ProtocolF are tested before the general list, so the alternate flag can
         // pick their Alt variants. Every other protocol ignores alternate.
-        if (bytes == FunctionCatalog.ProtocolC.CodeNumber)
+        if (bytes.SequenceEqual(FunctionCatalog.ProtocolC.CodeNumber))
         {
             if (alternate)
             {
@@ -1029,7 +1035,7 @@ public static class DeviceCatalog2
             }
             return FunctionCatalog.ProtocolC;
         }
-        if (bytes == FunctionCatalog.ProtocolF.CodeNumber)
+        if (bytes.SequenceEqual(FunctionCatalog.ProtocolF.CodeNumber))
         {
             if (alternate)
             {
@@ -1041,7 +1047,7 @@ public static class DeviceCatalog2
         // The first protocol in AllProtocols order that matches is returned.
         foreach (DeviceFunctionBase function in FunctionCatalog.AllProtocols)
         {
-            if (bytes == function.CodeNumber)
+            if (bytes.SequenceEqual(function.CodeNumber))
             {
                 return function;
             }

@@ -17,6 +17,6 @@ public sealed class DeviceProfile : DeviceFunctionBase
         this.GPSFunction = true;
 
         // Runs after Name is set, because the format string receives Name as its first argument.
-        this.Description = string.Format(ResourceLoader.GetString(-1516000178), this.Name, ResourceText.GetString(4625));
+        this.Description = string.Format(ResourceLoader.GetString(-1516000178), this.Name, ResourceText.GetText(4625));
     }
 }

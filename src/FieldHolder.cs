@@ -32,19 +32,19 @@ internal sealed class FieldHolder : NodeBase
 	}
 
 	[SpecialName]
-	public override NodeKind __n8d03e65a8c78fbece9ed3747()
+	public override NodeKind Kind
 	{
-		return NodeKind.Field;
+		get { return NodeKind.Field; }
 	}
 
 	/// <summary>
 	/// Copies from another node in place; any kind other than Field throws
 	/// ArgumentOutOfRangeException.
 	/// </summary>
-	public override Copyable __n8d03e65a8c78fbece9ed3747(Copyable a)
+	public override Copyable CopyFrom(Copyable a)
 	{
 		adv(a.adv());
-		switch (a.__n8d03e65a8c78fbece9ed3747())
+		switch (a.Kind)
 		{
 		default:
 			throw new ArgumentOutOfRangeException();

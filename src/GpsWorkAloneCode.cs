@@ -17,6 +17,6 @@ public sealed class GpsWorkAloneCode : DeviceFunctionBase
         GPSFunction = true;
         RecordFunction = true;
         WorkAloneFunction = true;
-        Description = string.Format(ResourceLoader.GetString(-1516000178), Name, ResourceText.ezq(4618));
+        Description = string.Format(ResourceLoader.GetString(-1516000178), Name, ResourceText.GetText(4618));
     }
 }

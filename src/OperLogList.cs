@@ -118,7 +118,7 @@ public sealed class OperLogList : CollectionBase
 		List<KeyValuePair<int, string>> list = new List<KeyValuePair<int, string>>();
 		// The first option always uses key 255 (byte.MaxValue) and resource text 1824, before the
 		// items.
-		list.Add(new KeyValuePair<int, string>(byte.MaxValue, ResourceText.ezq(1824)));
+		list.Add(new KeyValuePair<int, string>(byte.MaxValue, ResourceText.GetText(1824)));
 		foreach (OperItem inner in base.InnerList)
 		{
 			KeyValuePair<int, string> item = new KeyValuePair<int, string>(inner.eng(), inner.hsc());

@@ -17,6 +17,6 @@ public sealed class RecordGpsCode : DeviceFunctionBase
         Code = System.Text.Encoding.ASCII.GetString(CodeNumber);
         RecordFunction = true;
         GPSFunction = true;
-        Description = string.Format(ResourceLoader.GetString(-1516000178), Name, ResourceText.ezq(4621));
+        Description = string.Format(ResourceLoader.GetString(-1516000178), Name, ResourceText.GetText(4621));
     }
 }

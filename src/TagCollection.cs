@@ -23,7 +23,7 @@ public sealed class TagCollection : CollectionBase
         {
             TagEntry item = new TagEntry();
             item.hds(i);
-            item.hds((i + 1).ToString(ResourceText.ezq(8246)));
+            item.hds((i + 1).ToString(ResourceText.GetText(8246)));
             InnerList.Add(item);
         }
     }
@@ -80,7 +80,7 @@ public sealed class TagCollection : CollectionBase
             var i = name + 1;
             // The name follows the final index plus one, for example index 4 gives a name built
             // from 5.
-            item.hds(i.ToString(ResourceText.ezq(8245)));
+            item.hds(i.ToString(ResourceText.GetText(8245)));
             InnerList.Add(item);
             return true;
         }
@@ -88,21 +88,21 @@ public sealed class TagCollection : CollectionBase
     }
 
     /// <summary>
-    /// Returns the lowest unused index. If every index below TagItem.hjf() is taken, it returns
+    /// Returns the lowest unused index. If every index below TagEntry.hjf() is taken, it returns
     /// that bound itself.
     /// </summary>
     public int NextFreeId()
     {
         var i = 0;
-        for (; IsIdUsed(i) && i < TagItem.hjf(); i++) ;
+        for (; IsIdUsed(i) && i < TagEntry.hjf(); i++) ;
         return i;
     }
 
     public bool IsIdUsed(int index)
     {
-        foreach (TagItem Item in InnerList)
+        foreach (TagEntry Item in InnerList)
         {
-            if (Item.hjg().Equals(index))
+            if (Item.hds().Equals(index))
             {
                 return true;
             }

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using BFDX.Cryptography;
 using BFDX.DP015P2.BaseClass.Datas;
 using BFDX.IO.USB;
+using ZalriVel.E2_CPS;
 
 /// <summary>
 /// 数据传输接口。
@@ -857,15 +858,15 @@ internal static class UsbDriver
                     entry.PowerOperData = power;
                     entry.LogOperContent = string.Format(ResourceLoader.GetString(-1516028255),
                         GetPowerTypeText(power.PowerType),
-                        ResourceText.ezq(2355),
+                        ResourceText.GetText(2355),
                         power.KnobNum,
-                        ResourceText.ezq(2356),
+                        ResourceText.GetText(2356),
                         power.BatRate);
                 }
                 else
                 {
                     entry.KnobOperData = content[0];
-                    entry.LogOperContent = string.Format(ResourceLoader.GetString(-1516028345), ResourceText.ezq(2355), entry.KnobOperData);
+                    entry.LogOperContent = string.Format(ResourceLoader.GetString(-1516028345), ResourceText.GetText(2355), entry.KnobOperData);
                 }
                 entries.Add(entry);
             }
@@ -978,12 +979,12 @@ internal static class UsbDriver
         switch (type)
         {
             case LogOperType.Power:
-                return ResourceText.ezq(2354);
+                return ResourceText.GetText(2354);
             case LogOperType.Knob:
-                return ResourceText.ezq(2355);
+                return ResourceText.GetText(2355);
         }
         // Any unlisted log type shows the power text.
-        return ResourceText.ezq(2354);
+        return ResourceText.GetText(2354);
     }
 
     /// <summary>
@@ -994,12 +995,12 @@ internal static class UsbDriver
         switch (type)
         {
             case PowerType.PowerOff:
-                return ResourceText.ezq(2357);
+                return ResourceText.GetText(2357);
             case PowerType.PowerOn:
-                return ResourceText.ezq(2358);
+                return ResourceText.GetText(2358);
         }
         // Any unlisted power type shows the power-off text.
-        return ResourceText.ezq(2357);
+        return ResourceText.GetText(2357);
     }
 
     /// <summary>
@@ -1103,14 +1104,14 @@ internal static class UsbDriver
                     capabilities[3] = DialogSizes.GetSettingsDialog();
 
                     DeviceFunctionBase[] functions = new DeviceFunctionBase[5];
-                    functions[0] = FunctionCatalog.fya;
-                    functions[1] = FunctionCatalog.fyb;
-                    functions[2] = FunctionCatalog.fyc;
-                    functions[3] = FunctionCatalog.fyd;
-                    functions[4] = FunctionCatalog.fyk;
+                    functions[0] = FunctionCatalog.ProtocolA;
+                    functions[1] = FunctionCatalog.ProtocolB;
+                    functions[2] = FunctionCatalog.ProtocolC;
+                    functions[3] = FunctionCatalog.ProtocolD;
+                    functions[4] = FunctionCatalog.ProtocolK;
 
                     DeviceEntry entry = new DeviceEntry(DeviceCatalog2.CreateDeviceInfo(), ResourceLoader.GetString(-1516028343), model, ResourceLoader.GetString(-1516028343),
-                        capabilities, true, functions, string.Empty, null, uf.All, false, true, true, false, false);
+                        capabilities, true, functions, string.Empty, null, SupportFlags.All, false, true, true, false, false);
 
                     int major = gr.bxd(versionBytes, 8);
                     int minor = gr.bxd(versionBytes, 10);
@@ -1141,7 +1142,7 @@ internal static class UsbDriver
     public static bool ProcessUploadCommand(Form form, DeviceConfig config, ConfigContainer container, ProUSB usb)
     {
         var identity = container.__nfe7929eb2273da8026ff605c();
-        string deviceText = string.Format(ResourceLoader.GetString(-1516028335), identity.elv().dqh(), identity.hri().ToString(), identity.hrl().ToString());
+        string deviceText = string.Format(ResourceLoader.GetString(-1516028335), identity.GetPduType().GetPduSn(), identity.GetPhotoInfo().ToString(), identity.GetCupType().ToString());
 
         // After the request, the device streams settings frames. Each one is applied and then
         // acknowledged, until a single end byte arrives.
@@ -1152,7 +1153,7 @@ internal static class UsbDriver
                 byte[] reply;
                 if (!ReceiveReply(usb, true, out reply))
                 {
-                    MessageBoxHelper.byi(form, string.Concat(ResourceText.ezq(5640), deviceText));
+                    MessageBoxHelper.Display(form, string.Concat(ResourceText.GetText(5640), deviceText));
                     return false;
                 }
 
@@ -1163,10 +1164,10 @@ internal static class UsbDriver
                     TraceLog.eyn();
                     if (config.__na70a96a06de5b09c06e19e3c().__nc21c8ba641eab9ec790a9f67(container))
                     {
-                        MessageBoxHelper.byi(form, ResourceText.ezq(5634));
+                        MessageBoxHelper.Display(form, ResourceText.GetText(5634));
                         return true;
                     }
-                    MessageBoxHelper.byi(form, ResourceText.ezq(5650), string.Concat(ResourceText.ezq(5654), deviceText));
+                    MessageBoxHelper.Display(form, ResourceText.GetText(5650), string.Concat(ResourceText.GetText(5654), deviceText));
                     return false;
                 }
 
@@ -1179,13 +1180,13 @@ internal static class UsbDriver
 
                 if (!SendAck(usb))
                 {
-                    MessageBoxHelper.byi(form, string.Concat(ResourceText.ezq(5640), deviceText));
+                    MessageBoxHelper.Display(form, string.Concat(ResourceText.GetText(5640), deviceText));
                     return false;
                 }
             }
 
             SendDisconnect(usb);
-            MessageBoxHelper.byi(form, string.Concat(ResourceText.ezq(5654), deviceText));
+            MessageBoxHelper.Display(form, string.Concat(ResourceText.GetText(5654), deviceText));
         }
 
         return false;
@@ -1294,13 +1295,13 @@ internal static class UsbDriver
                     TraceLog.eyi(string.Format(ResourceLoader.GetString(-1516027967), identity, BFDX.SnNumber.TryCovertToSnNumberString(identity)));
                     return true;
                 case SettingKind.GeneralSettings:
-                    if (!zj.gdf(counts.__n499fd7696176693326d5d0a4(), item, container.__nc21c8ba641eab9ec790a9f67(), DeviceCatalog2.IsSpecialDevice(container.__nfe7929eb2273da8026ff605c().elv().dqh())))
+                    if (!zj.gdf(counts.__n499fd7696176693326d5d0a4(), item, container.__nc21c8ba641eab9ec790a9f67(), DeviceCatalog2.IsSpecialDevice(container.__nfe7929eb2273da8026ff605c().GetPduType().GetPduSn())))
                     {
                         return false;
                     }
                     break;
                 case SettingKind.ButtonSettings:
-                    if (!zj.gdf(counts.__n4ae2c4c90f96722fd1e42a2f(), item, container.__nc21c8ba641eab9ec790a9f67()))
+                    if (!zj.gdf(counts.__n4ae2c4c90f96722fd1e42a2f(), item, container.GetButtons()))
                     {
                         return false;
                     }
@@ -1366,13 +1367,13 @@ internal static class UsbDriver
                     }
                     break;
                 case SettingKind.AnalogAddress:
-                    if (!zj.gdf(counts.__ne1d5e40dff247d787fba2a69(), item, SignalTypes.Analog, container.__nc21c8ba641eab9ec790a9f67()))
+                    if (!zj.gdf(counts.__ne1d5e40dff247d787fba2a69(), item, SignalTypes.Analog, container.GetAddresses()))
                     {
                         return false;
                     }
                     break;
                 case SettingKind.DigitalAddress:
-                    if (!zj.gdf(counts.__n3f83a66e323b317002d1901c(), item, SignalTypes.Digital, container.__nc21c8ba641eab9ec790a9f67()))
+                    if (!zj.gdf(counts.__n3f83a66e323b317002d1901c(), item, SignalTypes.Digital, container.GetAddresses()))
                     {
                         return false;
                     }
@@ -2421,7 +2422,7 @@ internal static class UsbDriver
         }
 
         TraceLog.eyi(string.Format(ResourceLoader.GetString(-1516029687), sections.__n4ae2c4c90f96722fd1e42a2f()));
-        if (!FinishStep(skip || UploadSection(config, sections.__nc21c8ba641eab9ec790a9f67(), usb), skip))
+        if (!FinishStep(skip || UploadSection(config, sections.GetButtons(), usb), skip))
         {
             return false;
         }
@@ -2497,8 +2498,8 @@ internal static class UsbDriver
             return false;
         }
 
-        TraceLog.eyi(string.Format(ResourceLoader.GetString(-1516028991), sections.__nc21c8ba641eab9ec790a9f67()));
-        if (!FinishStep(skip || UploadSection(config, sections.__nc21c8ba641eab9ec790a9f67(), usb), skip))
+        TraceLog.eyi(string.Format(ResourceLoader.GetString(-1516028991), sections.GetAddresses()));
+        if (!FinishStep(skip || UploadSection(config, sections.GetAddresses(), usb), skip))
         {
             return false;
         }
@@ -2834,15 +2835,15 @@ internal static class UsbDriver
     public static bool CompareFunctionSets(DeviceFunctionBase current, DeviceFunctionBase target, out string message)
     {
         message = string.Empty;
-        // A null function set is replaced by the default from FunctionCatalog.fya before
+        // A null function set is replaced by the default from FunctionCatalog.ProtocolA before
         // comparing.
         if (current == null)
         {
-            current = FunctionCatalog.fya;
+            current = FunctionCatalog.ProtocolA;
         }
         if (target == null)
         {
-            target = FunctionCatalog.fya;
+            target = FunctionCatalog.ProtocolA;
         }
 
         byte[] currentCode = Encoding.ASCII.GetBytes(current.Code);
@@ -2858,27 +2859,27 @@ internal static class UsbDriver
         // only the first such feature is named.
         if (current.GPSFunction && !target.GPSFunction)
         {
-            message = string.Format(ResourceText.ezq(5694), ResourceLoader.GetString(-1515984216));
+            message = string.Format(ResourceText.GetText(5694), ResourceLoader.GetString(-1515984216));
             return false;
         }
         if (current.RecordFunction && !target.RecordFunction)
         {
-            message = string.Format(ResourceText.ezq(5694), ResourceText.ezq(1878));
+            message = string.Format(ResourceText.GetText(5694), ResourceText.GetText(1878));
             return false;
         }
         if (current.UpendFunction && !target.UpendFunction)
         {
-            message = string.Format(ResourceText.ezq(5694), ResourceText.ezq(1903));
+            message = string.Format(ResourceText.GetText(5694), ResourceText.GetText(1903));
             return false;
         }
         if (current.WorkAloneFunction && !target.WorkAloneFunction)
         {
-            message = string.Format(ResourceText.ezq(5694), ResourceText.ezq(1898));
+            message = string.Format(ResourceText.GetText(5694), ResourceText.GetText(1898));
             return false;
         }
         if (current.BTFunction && !target.BTFunction)
         {
-            message = string.Format(ResourceText.ezq(5694), ResourceText.ezq(1944));
+            message = string.Format(ResourceText.GetText(5694), ResourceText.GetText(1944));
             return false;
         }
 
@@ -2891,7 +2892,7 @@ internal static class UsbDriver
             return true;
         }
 
-        message = string.Format(ResourceLoader.GetString(-1516044196), ResourceText.ezq(5686), DescribeMissingFunctions(current, target), ResourceText.ezq(5687));
+        message = string.Format(ResourceLoader.GetString(-1516044196), ResourceText.GetText(5686), DescribeMissingFunctions(current, target), ResourceText.GetText(5687));
         return false;
     }
 
@@ -2903,23 +2904,23 @@ internal static class UsbDriver
         string text = string.Empty;
         if (target.GPSFunction && !current.GPSFunction)
         {
-            text = text + ResourceText.ezq(4614) + ResourceLoader.GetString(-1516044170);
+            text = text + ResourceText.GetText(4614) + ResourceLoader.GetString(-1516044170);
         }
         if (target.RecordFunction && !current.RecordFunction)
         {
-            text = text + ResourceText.ezq(4615) + ResourceLoader.GetString(-1516044170);
+            text = text + ResourceText.GetText(4615) + ResourceLoader.GetString(-1516044170);
         }
         if (target.UpendFunction && !current.UpendFunction)
         {
-            text = text + ResourceText.ezq(4616) + ResourceLoader.GetString(-1516044170);
+            text = text + ResourceText.GetText(4616) + ResourceLoader.GetString(-1516044170);
         }
         if (target.WorkAloneFunction && !current.WorkAloneFunction)
         {
-            text = text + ResourceText.ezq(4617) + ResourceLoader.GetString(-1516044170);
+            text = text + ResourceText.GetText(4617) + ResourceLoader.GetString(-1516044170);
         }
         if (target.BTFunction && !current.BTFunction)
         {
-            text = text + ResourceText.ezq(4622) + ResourceLoader.GetString(-1516044170);
+            text = text + ResourceText.GetText(4622) + ResourceLoader.GetString(-1516044170);
         }
 
         // The separator added after each missing feature is trimmed from the end of the list.
@@ -2946,7 +2947,7 @@ internal static class UsbDriver
         if (SendEndFrame(usb))
         {
             TraceLog.eyn();
-            MessageBoxHelper.byi(form, ResourceText.ezq(5684));
+            MessageBoxHelper.Display(form, ResourceText.GetText(5684));
             return true;
         }
         return false;
@@ -3005,7 +3006,7 @@ internal static class UsbDriver
         // The end frame is sent only after every block has been acknowledged. Its result is
         // ignored, and the success message is shown anyway.
         SendEndFrame(usb);
-        MessageBoxHelper.byi(form, ResourceText.ezq(5632));
+        MessageBoxHelper.Display(form, ResourceText.GetText(5632));
         return true;
     }
 
