@@ -403,6 +403,11 @@ public sealed partial class ProductSelector : UserControl
         }
 
         DeviceFunctionBase RaChs = combType.SelectedItem as DeviceFunctionBase;
+        // Index -1 leaves nothing selected; the caller's fallback selection raises this again.
+        if  ( RaChs == null )
+        {
+            return;
+        }
 
         //判断当前是否为默认功能
         if  ( RaChs.Code == FunctionCatalog.DefaultFunction.Code )

@@ -934,12 +934,10 @@ internal static class UsbDriver
                 return result;
             }
         }
-        else
-        {
-            // With zero markers or more than one, the whole log is simply ordered by descending
-            // ID.
-            entries = entries.OrderByDescending(e => e.ID).ToList();
-        }
+
+        // With zero markers, more than one, or one marker but no ID jump, the whole log is
+        // simply ordered by descending ID.
+        entries = entries.OrderByDescending(e => e.ID).ToList();
 
         return entries;
     }
@@ -3060,8 +3058,12 @@ internal static class UsbDriver
         byte[] lengthBytes = gr.bxd(data.Length);
         lengthBytes.CopyTo(frame, 0);
         bool sent = Transmit(usb, frame, true);
+        // The one-byte answer to the length header is read once and kept, so that a negative
+        // reply can still be told apart from a failed receive at the end.
+        byte[] reply = null;
+        bool received = sent && ProUSB.Validation(usb) && ReceiveData(usb, 1, out reply);
 
-        if (sent && ReceiveAck(usb))
+        if (received && reply[0] == ku.coe())
         {
             int offset = 0;
             while (offset < data.Length)
@@ -3149,7 +3151,7 @@ internal static class UsbDriver
 
         // When the length header was sent but the device answered with a negative reply, the
         // session is closed with an end frame. Any other failure returns false without sending it.
-        if (sent && ReceiveNak(usb))
+        if (received && reply[0] == ku.cof())
         {
             SendEndFrame(usb);
             return false;
