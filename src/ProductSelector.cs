@@ -618,10 +618,10 @@ public sealed partial class ProductSelector : UserControl
     /// <param name="ch"></param>
     private void BranchASE_ChangeSendREP( bool ch )
     {
-        // checkBox4 is not included, so it never becomes user-tickable here.
         checkBox2.AutoCheck = ch;
         checkBox3.AutoCheck = ch;
         checkBox1.AutoCheck = ch;
+        checkBox4.AutoCheck = ch;
         checkBox6.AutoCheck = ch;
     }
     /// <summary>
